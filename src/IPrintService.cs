@@ -3,8 +3,7 @@ using System.ServiceModel;
 namespace PrintService;
 
 /// <summary>
-/// Every operation takes one concrete request type, so no abstract PrintRequest parameter needs
-/// known-type registration.
+/// Print takes the abstract PrintRequest, so PrintRequest lists its derived types as known types.
 /// </summary>
 [ServiceContract]
 public interface IPrintService

@@ -6,6 +6,9 @@ namespace PrintService;
 /// Abstract, so only the derived request types are ever sent or received.
 /// </summary>
 [DataContract]
+[KnownType(typeof(PrintArticleRequest))]
+[KnownType(typeof(PrintManualDeliveryInRequest))]
+[KnownType(typeof(PrintOrderRequest))]
 public abstract class PrintRequest
 {
     [DataMember]
@@ -18,8 +21,8 @@ public abstract class PrintRequest
     public string Printer { get; set; }
 
     /// <summary>
-    /// DataContractSerializer does not run constructors or initializers, so a missing Copies
-    /// element deserializes as 0, not 1.
+    /// DataContractSerializer runs no constructors or initializers, so SetDefaults gives a missing
+    /// Copies element 1.
     /// </summary>
     [DataMember]
     public int Copies { get; set; } = 1;
@@ -50,4 +53,7 @@ public abstract class PrintRequest
 
     [DataMember]
     public bool Design { get; set; }
+
+    [OnDeserializing]
+    void SetDefaults(StreamingContext context) => Copies = 1;
 }
