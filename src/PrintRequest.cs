@@ -9,6 +9,7 @@ namespace PrintService;
 [KnownType(typeof(PrintArticleRequest))]
 [KnownType(typeof(PrintManualDeliveryInRequest))]
 [KnownType(typeof(PrintOrderRequest))]
+[KnownType(typeof(RawPrintRequest))]
 public abstract class PrintRequest
 {
     [DataMember]

@@ -35,7 +35,8 @@ public class PrintServiceTests
     public void PrintUsesTheTemplatesEngineAndPrinter()
     {
         Service.Print(new PrintArticleRequest { Template = "Article" });
-        Assert.StartsWith("2\nArticle\n", Assert.Single(Printed("Labels")));
+        Service.Print(new RawPrintRequest { Template = "Article" });
+        Assert.Equal(2, Printed("Labels").Count(job => job.StartsWith("2\nArticle\n")));
     }
 
     [Fact]
